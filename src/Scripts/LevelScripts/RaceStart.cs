@@ -2,7 +2,7 @@ using UnityEngine;
 using Scripts.EnvironmentScripts;
 using Scripts.AutoControlScripts;
 using Scripts.StoreAndRetrive;
-using Scripts.UiScripts;
+using Scripts.UI_Scripts;
 
 namespace Scripts.LevelScripts
 {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Scripts.AutoControlScripts;
 using Scripts.Commonscripts;
-using Scripts.GarageAutoScripts;
 using UnityEngine;
 using Scripts.StoreAndRetrive;
 using UnityEngine.UI;

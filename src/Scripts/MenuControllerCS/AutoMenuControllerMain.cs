@@ -1,6 +1,5 @@
 using Scripts.AutoControlScripts;
 using Scripts.Commonscripts;
-using Scripts.GarageAutoScripts;
 using UnityEngine;
 using Scripts.StoreAndRetrive;
 using UnityEngine.UI;
