@@ -138,12 +138,12 @@ public class AutoDetails : MonoBehaviour
             currentnode = 0;
         }else
         {
-            // Slot offset from the selected auto. For example, with selected 2 and this auto 5,
-            // posdiff is -3, which becomes 2 - (-3) = 5.
+            // Slot offset from the selected auto round the ring of ten. For example, with selected 2
+            // and this auto 5, posdiff is -3, which becomes 7.
             int posdiff = SetAndGetSelected.selected_Auto_Current_node - Auto_Id;
             if (posdiff < 0)
             {
-                posdiff = SetAndGetSelected.selected_Auto_Current_node - posdiff;
+                posdiff += 10;
             }
             currentnode = posdiff;
         }

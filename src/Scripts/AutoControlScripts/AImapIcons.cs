@@ -134,14 +134,11 @@ namespace Scripts.AutoControlScripts
             nodesPos = new List<Transform>();
 
 
-            // The loop runs to pathTransforms.Length and adds the pathTransforms entries, so
-            // nodesPos holds the nodes of path, not of pathPos, and pathPos needs at least as many
-            // children as path.
-            for (int i = 0; i < pathTransforms.Length; i++)
+            for (int i = 0; i < pathTransformsPos.Length; i++)
             {
                 if (pathTransformsPos[i] != pathPos.transform)
                 {
-                    nodesPos.Add(pathTransforms[i]);
+                    nodesPos.Add(pathTransformsPos[i]);
 
                 }
             }

@@ -17,6 +17,7 @@ namespace Scripts.MenuControllerCS
 		// Start is called before the first frame update
 		void Start()
 		{
+			ControllerSet();
 		}
 
 		/// <summary>   Controller set. </summary>
