@@ -13,7 +13,7 @@ public static class Program
         Scenes.Register();
         Player.Load("Menu");
         var screen = new ScreenReport();
-        screen.Changes();
+        foreach (string change in screen.Changes()) Console.WriteLine("  * " + change);
         string line;
         while (!Player.QuitRequested && (line = Console.ReadLine()) != null)
         {

@@ -6,12 +6,12 @@ using UnityEngine.UI;
 /// <summary>
 /// What the screen shows, read off every object: texts, images' fill and sprite, objects shown or
 /// hidden, animations played, sounds, particles, trails and materials. Changes tells what changed
-/// since it was last called.
+/// since it was last called; for a scene just loaded, its texts and materials.
 /// </summary>
 public class ScreenReport
 {
     private Dictionary<object, string> last = new Dictionary<object, string>();
-    private string scene = Player.Scene;
+    private string scene;
 
     public List<string> Changes()
     {
@@ -22,7 +22,11 @@ public class ScreenReport
             foreach (Component c in o.components) if (Describe(c) is string d) now[c] = d;
         }
         var changes = new List<string>();
-        if (scene != Player.Scene) changes.Add("scene " + Player.Scene + " loaded");
+        if (scene != Player.Scene)
+        {
+            changes.Add("scene " + Player.Scene + " loaded");
+            changes.AddRange(now.Values.Where(v => v.StartsWith("material ") || v.StartsWith("text ") && !v.EndsWith(": ")));
+        }
         else
         {
             foreach (var pair in now) if (!last.TryGetValue(pair.Key, out string was) || was != pair.Value) changes.Add(pair.Value);

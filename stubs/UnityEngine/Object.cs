@@ -36,8 +36,6 @@ namespace UnityEngine
             Player.AwakeTree(go);
             return original is GameObject ? go as T : go.GetComponent(original.GetType()) as T;
         }
-
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object

@@ -113,7 +113,7 @@ namespace UnityEngine
             var live = new List<MonoBehaviour>();
             foreach (GameObject o in objects.ToArray())
             {
-                if (o.destroyed || !o.activeInHierarchy) continue;
+                if (o.destroyed || !o.activeInHierarchy || destroyQueue.Contains(o)) continue;
                 foreach (Component c in o.components) if (c is MonoBehaviour m && m.enabled) live.Add(m);
             }
             return live;
