@@ -191,16 +191,4 @@ public class MenuTests
         Play("click Achievements GooglePlay AchiveUpdate");
         Assert.Equal(new[] { "YOUR_ACHIEVEMENT_ID_NEW_DELHI" }, GooglePlayGames.PlayGamesPlatform.Instance.progress.Keys);
     }
-
-    [Fact]
-    public void ScenerySizesTheGridAndMovesParallaxLayersByTheirShare()
-    {
-        Start();
-        Play("wait 0.1");
-        Assert.Equal(new Vector2(200, 200).ToString(), Get<GridLayoutGroup>("CountryGrid").cellSize.ToString());
-        Camera.main.transform.position += new Vector3(2, 0, 0);
-        Play("wait 0.02");
-        Assert.Equal(1, Obj("Layer-1").transform.localPosition.x, 3);
-        Assert.Equal(1.6f, Obj("Layer-2").transform.localPosition.x, 3);
-    }
 }

@@ -203,9 +203,38 @@ public class RaceTests
     }
 
     [Fact]
-    public void SceneryDrawsTheClosedWaypointLoopAndSmokeLastsHalfASecond()
+    public void EachControlSchemeStoresAutoAccelAndShowsItsPadAndTiltSteers()
     {
         Race();
+        for (int id = 0; id < 4; id++)
+        {
+            Play("click Pads MenuController ChangeTheController " + id);
+            Assert.Equal(id != 0, SetAndGetAutoData.getBoolean("AutoAccel"));
+            Assert.Equal(id, SetAndGetAutoData.gamepadtype);
+            for (int pad = 0; pad < 4; pad++) Assert.Equal(pad == id, Obj("VJ_GamePad" + pad).activeSelf);
+        }
+        Play("tilt -0.5", "wait 0.1");
+        Assert.True(InputController.TurnLeft);
+        Play("tilt 0.5", "wait 0.1");
+        Assert.True(InputController.TurnRight);
+        Play("tilt 0", "wait 0.1");
+        Assert.False(InputController.TurnLeft || InputController.TurnRight);
+        Play("click Pads MenuController ChangeTheController 1", "tilt -0.5", "wait 0.1");
+        Assert.False(InputController.TurnLeft);
+    }
+
+    [Fact]
+    public void SceneryMovesLayersSizesTheGridDrawsTheWaypointLoopAndSmokes()
+    {
+        Start();
+        Play("wait 0.1");
+        Assert.Equal(new Vector2(200, 200).ToString(), Get<GridLayoutGroup>("CountryGrid").cellSize.ToString());
+        Camera.main.transform.position += new Vector3(2, 0, 0);
+        Play("wait 0.02");
+        Assert.Equal(1, Obj("Layer-1").transform.localPosition.x, 3);
+        Assert.Equal(1.6f, Obj("Layer-2").transform.localPosition.x, 3);
+
+        Play("wait 3", "touch 640 360", "click Play SceneManageControl LoadRaceScense", "wait 6");
         Obj("Path").SendMessage("OnDrawGizmos");
         Assert.StartsWith("Gizmos line (0, 0, 900) -> (0, 0, 0)", Log[Log.Count - 8]);
         Play("key C");
