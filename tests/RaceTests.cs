@@ -101,15 +101,10 @@ public class RaceTests
     {
         Race();
         Assert.True(Get<Rigidbody>("Rival1").velocity.z > 0);
-        bool braked = false;
-        for (int i = 0; i < 600 && !braked; i++)
-        {
-            Player.Frame();
-            braked = Get<AIInputController>("Rival1").backlight.activeSelf;
-        }
-        Assert.True(braked);
-        Assert.Contains("helloRival1", Log);
-        Assert.True(Z("Rival1") < 250);
+        for (int i = 0; i < 600 && !Log.Contains("helloRival1"); i++) Player.Frame();
+        Assert.True(Get<AIInputController>("Rival1").backlight.activeSelf);
+        Assert.Equal(0, Get<Rigidbody>("Rival1").velocity.x);
+        Assert.InRange(Z("Rival1"), 235, 250);
 
         while (Z("Rival2") < 410) Player.Frame();
         Assert.True(Get<Rigidbody>("Rival2").velocity.x < 0);
