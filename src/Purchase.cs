@@ -3,8 +3,9 @@ using UnityEngine.Purchasing;
 using Scripts.StoreAndRetrive;
 
 /// <summary>
-/// Buys autos and the pro offers through the store. A completed purchase is stored as a flag under
-/// its product ID; a failed one changes nothing.
+/// Buys autos through the store; pro_fuel_ID and pro_version are the keys the pro offers are stored
+/// under. A completed purchase is stored as a flag under its product ID; a failed one changes
+/// nothing.
 /// </summary>
 public class Purchase : MonoBehaviour, IStoreListener
 {
