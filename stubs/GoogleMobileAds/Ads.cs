@@ -1,6 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), the ad service, which is not
-// rebuilt. Loading an ad raises its loaded event; Show and Hide are logged and change what
-// IsLoaded and the banner's shown state say. No ad is fetched or drawn.
+// rebuilt. Loading an ad raises its loaded event; Show and Hide are logged, and showing an ad
+// uses it up, so IsLoaded says false until it loads again. No ad is fetched or drawn.
 using System;
 using UnityEngine;
 
@@ -70,12 +70,11 @@ namespace GoogleMobileAds.Api
 
     public class BannerView : Ad
     {
-        internal bool shown;
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) { unitId = adUnitId; }
 
         public void LoadAd(AdRequest request) => Load(unitId);
-        public void Show() { shown = true; Report("shown"); }
-        public void Hide() { shown = false; Report("hidden"); }
+        public void Show() => Report("shown");
+        public void Hide() => Report("hidden");
     }
 
     public class InterstitialAd : Ad

@@ -15,7 +15,7 @@ namespace UnityEngine.Purchasing
         void InitiatePurchase(string productId);
     }
 
-    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum PurchaseProcessingResult { Complete }
 
     public enum PurchaseFailureReason { PaymentDeclined }
 
