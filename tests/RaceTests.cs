@@ -49,9 +49,12 @@ public class RaceTests
         Assert.Equal(1.8f, Get<AudioSource>("Enginesound").pitch, 2);
         Play("click Brake MainAuto BrakingUP", "wait 0.1");
         Assert.True(Get<TrailRenderer>("tireSkidMarkL").emitting && Obj("backlight").activeSelf);
-        Play("click Brake MainAuto BrakingDown", "click Accelerate MainAuto AccelerationDown", "click Reverse MainAuto ReverseUP", "wait 0.5");
-        Assert.True(Get<Rigidbody>("MainAuto").velocity.z > 0);
+        Play("click Brake MainAuto BrakingDown", "click Accelerate MainAuto AccelerationDown", "wait 3");
+        Assert.Equal("0", Text("SpeedTxt"));
         Assert.False(Get<TrailRenderer>("tireSkidMarkL").emitting);
+        float z = Z("MainAuto");
+        Play("click Reverse MainAuto ReverseUP", "wait 0.5");
+        Assert.True(Z("MainAuto") < z - 1);
 
         Play("click Turbo MainAuto TurboUp");
         Assert.Contains("wallet 0", Log);
@@ -105,9 +108,18 @@ public class RaceTests
         Assert.True(Get<AIInputController>("Rival1").backlight.activeSelf);
         Assert.Equal(0, Get<Rigidbody>("Rival1").velocity.x);
         Assert.InRange(Z("Rival1"), 235, 250);
+        float cruise = Get<Rigidbody>("Rival1").velocity.z;
+        Play("wait 0.05");
+        Assert.True(Get<Rigidbody>("Rival1").velocity.z < cruise - 2);
+        Play("wait 0.5");
+        Assert.True(Z("Rival1") > 260 && Get<Rigidbody>("Rival1").velocity.z > cruise - 1);
 
         while (Z("Rival2") < 410) Player.Frame();
         Assert.True(Get<Rigidbody>("Rival2").velocity.x < 0);
+        Assert.Equal(2, Get<AICarEngine>("Rival3").currentNode);
+        Play("wait 1");
+        Assert.InRange(Get<Rigidbody>("Rival2").velocity.x, -0.2f, 0);
+        Assert.True(Get<Rigidbody>("Rival2").velocity.z > cruise - 1);
 
         Play("hit Rival3 InnerWall");
         Assert.Equal(60, Get<Rigidbody>("Rival3").velocity.x, 3);
@@ -115,6 +127,7 @@ public class RaceTests
         Play("wait 1");
         Assert.False(Get<AICarEngine>("Rival3").slerbool_L);
         Assert.NotEqual(0, Obj("Rival3").transform.eulerAngles.y);
+        Assert.True(Obj("Rival3").transform.forward.z > 0.5f);
         Play("hit Rival3 InnerBarrier");
         Assert.True(InputController.leftside);
     }

@@ -145,11 +145,11 @@ public class RuleTests
         Race();
         Play("enter MainAuto Turbo1", "click Accelerate MainAuto AccelerationUP", "wait 1");
         Get<Image>("fuel_fill_Img").fillAmount = 0.01f;
-        Play("wait 1");
+        Play("wait 0.5");
         Assert.Equal("Out of fuel", Text("fuel_msg"));
-        Play("click Turbo MainAuto TurboUp", "wait 1");
+        Play("click Turbo MainAuto TurboUp", "wait 0.1");
         Assert.False(Obj("Out_fuel_panel").activeSelf);
-        Play("click Brake MainAuto BrakingUP", "wait 3");
+        Play("wait 4");
         Assert.True(Obj("Out_fuel_panel").activeSelf);
         Assert.Equal("out_fuel_tank_ani_in", Anim("out_of_fuel_ani"));
     }

@@ -91,8 +91,37 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
+        /// <summary>The engine's default mass; no scene sets another.</summary>
+        internal const float mass = 1;
+
+        /// <summary>The share of sideways speed the tyres' grip takes away each second.</summary>
+        internal const float grip = 3;
+
         public Vector3 velocity { get; set; }
         public Vector3 centerOfMass { get; set; }
+
+        /// <summary>
+        /// One physics step: the wheels' motor torque pushes the body along its forward, their
+        /// brake torque slows that speed toward a stop and never past it, their grip takes
+        /// sideways speed away, and the body moves by its velocity.
+        /// </summary>
+        internal void Step(float dt)
+        {
+            WheelCollider[] wheels = GetComponentsInChildren<WheelCollider>();
+            if (wheels.Length > 0)
+            {
+                Vector3 forward = transform.forward, right = transform.right;
+                float along = Vector3.Dot(velocity, forward), sideways = Vector3.Dot(velocity, right), pushed = along, braked = 0;
+                foreach (WheelCollider wheel in wheels)
+                {
+                    pushed += wheel.motorTorque / WheelCollider.wheelRadius / mass * dt;
+                    braked += wheel.brakeTorque / WheelCollider.wheelRadius / mass * dt;
+                }
+                pushed = Math.Sign(pushed) * Math.Max(0, Math.Abs(pushed) - braked);
+                velocity += forward * (pushed - along) - right * (sideways * Math.Min(1, grip * dt));
+            }
+            transform.position += velocity * dt;
+        }
     }
 
     public class Collider : Component
@@ -114,7 +143,8 @@ namespace UnityEngine
 
     public class WheelCollider : Collider
     {
-        internal const float wheelRadius = 0.3f;
+        /// <summary>The engine's default wheel radius; no scene sets another.</summary>
+        internal const float wheelRadius = 0.5f;
         public float brakeTorque { get; set; }
         public float motorTorque { get; set; }
         public float steerAngle { get; set; }

@@ -2,7 +2,7 @@
 // PlayerPrefs, Application, ScreenCapture, WaitForSeconds, SceneManager). The engine is not
 // rebuilt: Player runs frames at 60 a second of real time, calls Awake, Start, Update and
 // FixedUpdate (every 0.02 s of scaled time), Invoke timers and coroutines, moves rigidbodies by
-// their velocity and builds scenes with the builders a host registers.
+// their wheels and velocity and builds scenes with the builders a host registers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -75,7 +75,7 @@ namespace UnityEngine
                 foreach (GameObject o in objects.ToArray())
                 {
                     Rigidbody body = o.destroyed || !o.activeInHierarchy ? null : o.GetComponent<Rigidbody>();
-                    if (body != null) o.transform.position += body.velocity * Time.fixedDeltaTime;
+                    body?.Step(Time.fixedDeltaTime);
                 }
             }
             Time.deltaTime = frameDelta;

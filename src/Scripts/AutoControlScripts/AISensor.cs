@@ -65,8 +65,8 @@ namespace Scripts.AutoControlScripts
                 AIIcall.BrakingDown();
             }
 
-            // A hit on the left-angled ray calls TurnLeftUP. Turns are never released here, only
-            // by an outside call to TurnLRDown.
+            // A hit on the left-angled ray calls TurnLeftUP. Turns are released by AICarEngine
+            // while turnsOffOrOn is true.
             if (Physics.Raycast(startsensor, leftsensor, out Frontsensor, frontsensorLength))
             {
                 Debug.DrawLine(startsensor, Frontsensor.point, Color.cyan);
