@@ -56,7 +56,7 @@ public static class Lines
     /// <summary>
     /// The button becomes the selected object, and the method is sent to the object with the
     /// argument in its parameter's type. A slider pressed with an argument for a method that takes
-    /// none is moved to that value first, as dragging it would.
+    /// none is moved to that value instead, as dragging it would, and its change event calls the method.
     /// </summary>
     private static void Click(string button, GameObject target, string method, string arg)
     {
@@ -70,8 +70,12 @@ public static class Lines
         object value = null;
         Slider slider = pressed.GetComponent<Slider>();
         Type type = target.components.OfType<MonoBehaviour>().Select(m => Player.Method(m.GetType(), method, 1)).FirstOrDefault(m => m != null)?.GetParameters()[0].ParameterType;
-        if (arg != null && type == null && slider != null) slider.value = Number(arg);
-        else if (arg != null) value = Convert.ChangeType(arg, type ?? typeof(string), CultureInfo.InvariantCulture);
+        if (arg != null && type == null && slider != null)
+        {
+            slider.value = Number(arg);
+            return;
+        }
+        if (arg != null) value = Convert.ChangeType(arg, type ?? typeof(string), CultureInfo.InvariantCulture);
         target.SendMessage(method, value);
     }
 

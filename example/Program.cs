@@ -2,8 +2,10 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The start: builds the scenes as the engine would, loads Menu and plays the player's input lines
-/// from standard input, printing every log line and, after each input line, what changed on screen.
+/// The start: builds the scenes as the engine would, reads the stored preferences, loads Menu and
+/// plays the player's input lines from standard input, printing every log line and, after each
+/// input line, what changed on screen. At the end of the input or at Application.Quit the
+/// preferences are written back.
 /// </summary>
 public static class Program
 {
@@ -11,6 +13,7 @@ public static class Program
     {
         Player.Output = line => Console.WriteLine("  " + line);
         Scenes.Register();
+        PlayerPrefs.Read();
         Player.Load("Menu");
         var screen = new ScreenReport();
         foreach (string change in screen.Changes()) Console.WriteLine("  * " + change);
@@ -22,5 +25,6 @@ public static class Program
             Lines.Play(line);
             foreach (string change in screen.Changes()) Console.WriteLine("  * " + change);
         }
+        PlayerPrefs.Write();
     }
 }

@@ -144,6 +144,7 @@ public class MenuTests
         Assert.Equal(0.5f, Get<Slider>("volume_range").value);
         Assert.Equal(0.25f, Get<Slider>("Engine_range").value);
         Assert.Equal("25", Text("Engine_txt"));
+        Assert.Equal(0.25f, Get<AudioSource>("Enginesound").volume);
 
         Play("click Music AudiomanagerController MenuBackgroundPlay", "click Pause AudiomanagerController Pause_All_sound");
         Assert.False(Get<AudioSource>("Menubackgroundmusic").isPlaying);

@@ -6,6 +6,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
 
 namespace UnityEngine
@@ -252,9 +253,38 @@ namespace UnityEngine
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 
+    /// <summary>
+    /// Kept in memory while the game runs. The start reads them from one file under
+    /// persistentDataPath and writes them back at its end, as the engine keeps them between launches.
+    /// </summary>
     public static class PlayerPrefs
     {
         internal static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
+        internal static string file => System.IO.Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt");
+
+        /// <summary>Each line of the file is a pref's type, key and value, separated by tabs.</summary>
+        internal static void Read()
+        {
+            if (!System.IO.File.Exists(file)) return;
+            foreach (string line in System.IO.File.ReadAllLines(file))
+            {
+                string[] part = line.Split('\t', 3);
+                prefs[part[1]] = part[0] == "int" ? int.Parse(part[2], CultureInfo.InvariantCulture)
+                    : part[0] == "float" ? float.Parse(part[2], CultureInfo.InvariantCulture) : (object)part[2];
+            }
+        }
+
+        internal static void Write()
+        {
+            var lines = new List<string>();
+            foreach (var pref in prefs)
+            {
+                string type = pref.Value is int ? "int" : pref.Value is float ? "float" : "string";
+                lines.Add(type + "\t" + pref.Key + "\t" + Convert.ToString(pref.Value, CultureInfo.InvariantCulture));
+            }
+            System.IO.Directory.CreateDirectory(Application.persistentDataPath);
+            System.IO.File.WriteAllLines(file, lines);
+        }
 
         public static void SetInt(string key, int value) => prefs[key] = value;
         public static int GetInt(string key) => prefs.TryGetValue(key, out object v) && v is int i ? i : 0;
@@ -266,7 +296,8 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static string persistentDataPath => System.IO.Path.Combine(System.IO.Path.GetTempPath(), "AutoRacer");
+        /// <summary>The user's application data folder, as the engine's player uses on a desktop.</summary>
+        public static string persistentDataPath => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AutoRacer");
 
         public static void Quit()
         {

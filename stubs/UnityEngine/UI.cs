@@ -22,7 +22,21 @@ namespace UnityEngine.UI
 
     public class Slider : Behaviour
     {
-        public float value { get; set; }
+        private float current;
+
+        /// <summary>Raised with the new value whenever the value changes; the scene wires its listeners.</summary>
+        public event Action<float> onValueChanged;
+
+        public float value
+        {
+            get => current;
+            set
+            {
+                if (current == value) return;
+                current = value;
+                onValueChanged?.Invoke(value);
+            }
+        }
     }
 
     public class GridLayoutGroup : Behaviour
