@@ -50,6 +50,7 @@ public class LBandAchieve : MonoBehaviour
             if (success)
             {
                 G_plusText.text = "LogOut";
+                Scripts.UI_Scripts.MenuPanel.gplus = true;
             }
         });
     }
@@ -96,6 +97,7 @@ public class LBandAchieve : MonoBehaviour
                 if (success)
                 {
                     G_plusText.text = "LogOut";
+                    Scripts.UI_Scripts.MenuPanel.gplus = true;
                     Debug.Log("Success");
                 }
             });
@@ -103,6 +105,7 @@ public class LBandAchieve : MonoBehaviour
         else
         {
             G_plusText.text = "LogIn";
+            Scripts.UI_Scripts.MenuPanel.gplus = false;
             PlayGamesPlatform.Instance.SignOut();
         }
 

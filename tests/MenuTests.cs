@@ -179,13 +179,16 @@ public class MenuTests
     public void PlayGamesSignsInAndOutAndReportsTheTotalCoins()
     {
         Start(() => Wallet.totlal_coins = 250);
-        Play("wait 1.1");
+        Play("wait 1.1", "click G MenuPanelController gStatus");
         Assert.Equal("LogOut", Text("G_plusText"));
-        Play("click G GooglePlay G_btn_process");
+        Assert.Equal("glogin1", Get<Image>("gImg").sprite.name);
+        Play("click G GooglePlay G_btn_process", "click G MenuPanelController gStatus");
         Assert.Equal("LogIn", Text("G_plusText"));
+        Assert.Equal("glogin0", Get<Image>("gImg").sprite.name);
         Assert.Contains("Play Games: signed out", Log);
-        Play("click G GooglePlay G_btn_process", "click Leaderboard GooglePlay leaderUpdated");
+        Play("click G GooglePlay G_btn_process", "click Leaderboard GooglePlay leaderUpdated", "click G MenuPanelController gStatus");
         Assert.Equal("LogOut", Text("G_plusText"));
+        Assert.Equal("glogin1", Get<Image>("gImg").sprite.name);
         Assert.Equal(250, GooglePlayGames.PlayGamesPlatform.Instance.scores["YOUR_LEADERBOARD_ID"]);
         Assert.Equal("Play Games: leaderboard screen shown", Log.Last());
 

@@ -207,7 +207,10 @@ public class RaceTests
         Race();
         Assert.Contains("Ads: BannerView shown", Log);
         Laps();
-        Assert.Contains("Ads: RewardBasedVideoAd shown", Log);
+        int shown = Log.IndexOf("Ads: RewardBasedVideoAd shown");
+        Assert.True(shown >= 0);
+        Assert.True(Log.IndexOf("Ads: InterstitialAd shown", shown) > shown);
+        Assert.True(Log.IndexOf("Ads: RewardBasedVideoAd loaded for unexpected_platform", shown) > shown);
     }
 
     [Fact]

@@ -1,6 +1,8 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), the ad service, which is not
 // rebuilt. Loading an ad raises its loaded event; Show and Hide are logged, and showing an ad
-// uses it up, so IsLoaded says false until it loads again. No ad is fetched or drawn.
+// uses it up, so IsLoaded says false until it loads again. A shown interstitial or rewarded video
+// plays through as once the player has watched it, raising its events in turn. No ad is fetched
+// or drawn.
 using System;
 using UnityEngine;
 
@@ -66,6 +68,10 @@ namespace GoogleMobileAds.Api
         {
             Debug.Log("Ads: " + GetType().Name + " " + what);
         }
+
+        internal void Opening() => OnAdOpening?.Invoke(this, EventArgs.Empty);
+
+        internal void Closed() => OnAdClosed?.Invoke(this, EventArgs.Empty);
     }
 
     public class BannerView : Ad
@@ -83,7 +89,15 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request) => Load(unitId);
         public bool IsLoaded() => loaded;
-        public void Show() { loaded = false; Report("shown"); }
+
+        /// <summary>The interstitial opens and, once the player has watched it, closes.</summary>
+        public void Show()
+        {
+            loaded = false;
+            Report("shown");
+            Opening();
+            Closed();
+        }
     }
 
     public class RewardBasedVideoAd : Ad
@@ -98,6 +112,19 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request, string adUnitId) => Load(adUnitId);
         public bool IsLoaded() => loaded;
-        public void Show() { loaded = false; Report("shown"); }
+
+        /// <summary>
+        /// The video opens, starts, gives the reward its ad unit is set up with once the player
+        /// has watched it, and closes.
+        /// </summary>
+        public void Show()
+        {
+            loaded = false;
+            Report("shown");
+            Opening();
+            OnAdStarted?.Invoke(this, EventArgs.Empty);
+            OnAdRewarded?.Invoke(this, new Reward { Type = "coins", Amount = 1 });
+            Closed();
+        }
     }
 }
