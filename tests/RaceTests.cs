@@ -28,7 +28,7 @@ public class RaceTests
         Assert.Equal("1", Text("secTxt"));
 
         Play("click Pause MenuController PauseBtnProcess");
-        float frozen = Time.time, z = Z("Rival1");
+        float frozen = Time.time, z = Z("Rival1"), raced = Wallet.current_Time;
         Play("wait 1");
         Assert.Equal(frozen, Time.time);
         Assert.Equal(z, Z("Rival1"));
@@ -38,6 +38,7 @@ public class RaceTests
         Assert.Equal(0.2f, Time.timeScale);
         Play("wait 2");
         Assert.Equal(1, Time.timeScale);
+        Assert.True(Wallet.current_Time > raced);
     }
 
     [Fact]
@@ -113,6 +114,11 @@ public class RaceTests
         Assert.True(Get<Rigidbody>("Rival1").velocity.z < cruise - 2);
         Play("wait 0.5");
         Assert.True(Z("Rival1") > 260 && Get<Rigidbody>("Rival1").velocity.z > cruise - 1);
+
+        while (!Get<AIInputController>("Rival3").backlight.activeSelf) Player.Frame();
+        Player.Frame();
+        Assert.NotEqual(0, Obj("Rival3").GetComponentsInChildren<WheelCollider>()[0].steerAngle);
+        Assert.Equal(0, Obj("Rival1").GetComponentsInChildren<WheelCollider>()[0].steerAngle);
 
         while (Z("Rival2") < 410) Player.Frame();
         Assert.True(Get<Rigidbody>("Rival2").velocity.x < 0);
@@ -256,5 +262,9 @@ public class RaceTests
         float x = Obj("BGcamera").transform.position.x;
         Play("wait 0.1");
         Assert.NotEqual(x, Obj("BGcamera").transform.position.x);
+        Obj("MainAuto").transform.eulerAngles = new Vector3(0, 355, 0);
+        x = Obj("BGcamera").transform.position.x;
+        Play("wait 0.1");
+        Assert.True(Obj("BGcamera").transform.position.x > x);
     }
 }

@@ -37,7 +37,7 @@ public class RuleTests
     [Theory]
     [InlineData("USA", "California", 900, "colombia")]
     [InlineData("colombia", "Cano_Cristales", 900, "UK")]
-    [InlineData("UK", "London", 0, "France")]
+    [InlineData("UK", "London", 900, "France")]
     [InlineData("France", "Versailes", 1800, "malaysia")]
     [InlineData("malaysia", "Kuala_Lumpur", 2700, "thailand")]
     [InlineData("thailand", "Pattaya", 3300, "indonesia")]
@@ -113,10 +113,15 @@ public class RuleTests
         Assert.Equal("01\"23\"45", Text("besttime_text"));
         Assert.Equal("2", Text("pos_text"));
         Assert.Equal("cup_image1", Get<Image>("winning_img").sprite.name);
+        LockUnlockCountry.time_NewYork = 83.05f;
+        Play("touch 640 360");
+        Assert.Equal("01\"23\"05", Text("besttime_text"));
 
         Play("click Play SceneManageControl LoadRaceScense", "wait 6");
         Get<WinandOvermenu>("PanelAnimationController").first_win_panel(1, 75.25f, "USA-NewYork");
         Assert.Equal("1\"15\"25", Text("best_time_txt"));
+        Get<WinandOvermenu>("PanelAnimationController").first_win_panel(1, 75.05f, "USA-NewYork");
+        Assert.Equal("1\"15\"05", Text("best_time_txt"));
         Play("wait 61");
         float t = Wallet.current_Time;
         Assert.Equal(("1", ((int)t % 60).ToString(), ((t * 1000) % 1000).ToString("00").Substring(0, 2)), (Text("minTxt"), Text("secTxt"), Text("msecTxt")));

@@ -170,6 +170,9 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Sin(float f) => (float)Math.Sin(f);
+
+        /// <summary>The shortest turn from current to target, in degrees from -180 to 180.</summary>
+        public static float DeltaAngle(float current, float target) => ((target - current) % 360 + 540) % 360 - 180;
     }
 
     public static class Random

@@ -4,8 +4,8 @@ namespace Scripts.AutoControlScripts
 
     /// <summary>
     /// AImapIcons on an AI auto: the same waypoint, progress and lap script, under the name that
-    /// PositionAndLap and AISensor know the AI autos by. While AISensor leaves turnsOffOrOn set
-    /// (its last ray missed), it releases the auto's turn.
+    /// PositionAndLap and AISensor know the AI autos by. While its AISensor leaves turnsOffOrOn set
+    /// (no turn ray hit), it releases the auto's turn.
     /// </summary>
     public class AICarEngine : AImapIcons
     {

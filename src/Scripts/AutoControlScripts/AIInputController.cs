@@ -28,12 +28,11 @@ namespace Scripts.AutoControlScripts
         public Text SpeedTxt;
 
         /// <summary>
-        /// Static, so every AI car shares one steering and throttle value; the last car to call a
-        /// turn or throttle method sets it for all of them.
+        /// This car's own steering and throttle value, set by its turn and throttle methods.
         /// </summary>
-        private static float HorizontalAxis;
+        private float HorizontalAxis;
 
-        private static float VerticalAxis;
+        private float VerticalAxis;
 
         private bool AccelerationIn;
 

@@ -65,23 +65,22 @@ namespace Scripts.AutoControlScripts
                 AIIcall.BrakingDown();
             }
 
-            // A hit on the left-angled ray calls TurnLeftUP. Turns are released by AICarEngine
-            // while turnsOffOrOn is true.
+            // A hit on the left-angled ray calls TurnLeftUP. Turns are released by the car's
+            // AICarEngine while turnsOffOrOn is true: a miss here sets it, and a hit on any turn ray
+            // clears it for the frame.
             if (Physics.Raycast(startsensor, leftsensor, out Frontsensor, frontsensorLength))
             {
                 Debug.DrawLine(startsensor, Frontsensor.point, Color.cyan);
 
                 if (Frontsensor.collider != null)
                 {
-                    // Every ray writes the shared static flag, so the last ray in this method
-                    // decides the final value for the frame.
-                    AICarEngine.turnsOffOrOn = false;
+                    AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
                     AIIcall.TurnLeftUP();
                 }
             }
             else
             {
-                AICarEngine.turnsOffOrOn = true;
+                AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = true;
             }
 
             if (Physics.Raycast(startsensor, rightsensor, out Frontsensor, frontsensorLength))
@@ -91,12 +90,8 @@ namespace Scripts.AutoControlScripts
                 if (Frontsensor.collider != null)
                 {
                     AIIcall.TurnRightUp();
-                    AICarEngine.turnsOffOrOn = false;
+                    AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
                 }
-            }
-            else
-            {
-                AICarEngine.turnsOffOrOn = true;
             }
 
             // The side rays start endsensorpoint behind the sensor. A hit on the right turns left,
@@ -110,12 +105,8 @@ namespace Scripts.AutoControlScripts
                 if (Frontsensor.collider != null)
                 {
                     AIIcall.TurnLeftUP();
-                    AICarEngine.turnsOffOrOn = false;
+                    AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
                 }
-            }
-            else
-            {
-                AICarEngine.turnsOffOrOn = true;
             }
 
             if (Physics.Raycast(endsensor, -transform.right, out Frontsensor, sidewaysensorlength))
@@ -125,12 +116,8 @@ namespace Scripts.AutoControlScripts
                 if (Frontsensor.collider != null)
                 {
                     AIIcall.TurnRightUp();
-                    AICarEngine.turnsOffOrOn = false;
+                    AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
                 }
-            }
-            else
-            {
-                AICarEngine.turnsOffOrOn = true;
             }
         }
     }

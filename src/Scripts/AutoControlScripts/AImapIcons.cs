@@ -61,7 +61,7 @@ namespace Scripts.AutoControlScripts
         [Range(-30, 30)]
         public int R_Range;
 
-        public static bool turnsOffOrOn;
+        public bool turnsOffOrOn;
 
         public float carposition;
 

@@ -13,7 +13,7 @@ namespace Scripts.AutoControlScripts
 	{public Text SpeedTxt;
 		/// <summary>
 		/// These statics are shared by every instance and survive scene loads. Start resets only
-		/// the two axes.
+		/// the two axes and the turbo, whose clearing coroutine stops with the old scene.
 		/// </summary>
 		public static float VerticalAxis = 0;
 		public static float HorizontalAxis = 0;
@@ -100,6 +100,7 @@ namespace Scripts.AutoControlScripts
 			out_of_fuel_flag = true;
 			VerticalAxis = 0;
 			HorizontalAxis = 0;
+			Turbo = false;
 			// These lookups require objects with exactly these names to exist in the scene when
 			// Start runs.
 			SMLCall = GameObject.Find ("tireSkidMarkL").GetComponent<SkidMark> ();

@@ -111,6 +111,7 @@ public class AudioManager_Car : MonoBehaviour {
 		fuelSound.Stop ();
 		ButtonSound.Stop ();
 		coinSound.Stop ();
+		turboSound.Stop ();
 	}
 	public void Pause_All_sound()
 	{
@@ -122,6 +123,7 @@ public class AudioManager_Car : MonoBehaviour {
 		fuelSound.Pause ();
 		ButtonSound.Pause ();
 		coinSound.Pause ();
+		turboSound.Pause ();
 	} 
 	public void Resume_All_sound()
 	{
@@ -134,6 +136,7 @@ public class AudioManager_Car : MonoBehaviour {
 		fuelSound.UnPause ();
 		ButtonSound.UnPause ();
 		coinSound.UnPause ();
+		turboSound.UnPause ();
 	} 
 	public void OnSliderValueChange_Mainmenu_volume()
 	{

@@ -30,9 +30,9 @@ namespace Scripts.EnvironmentScripts
         // Update is called once per frame
         void Update()
         {
-            // Heading difference in degrees from Unity's euler angles, which run 0 to 360, so a
-            // slight left turn reads near 359 rather than as a negative value.
-            float rotationY = Auto_obj.eulerAngles.y - Main_cam_obj.eulerAngles.y;
+            // Heading difference in degrees, from -180 to 180, so a slight left turn reads as a
+            // small negative value rather than near 359.
+            float rotationY = Mathf.DeltaAngle(Main_cam_obj.eulerAngles.y, Auto_obj.eulerAngles.y);
 
 
             // Overwrites the inspector value every frame, so the 0.1 to 0.8 range only limits

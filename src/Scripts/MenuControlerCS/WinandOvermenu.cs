@@ -136,14 +136,13 @@ namespace Scripts.MenuControlerCS
 			out_of_fuel_msg.text="";
 			pos_txt.text = "" + pos;
 			// Minutes, then seconds padded to two digits, then the first two digits of the
-			// fractional part; e.g. 75.25 gives 1"15"25. (besttime*1000)%1000 must reach at least
-			// 10 or Substring(0,2) throws on a one-digit string.
-			best_time_txt.text = "" + (int)besttime / 60 + "\"" + ((int)besttime % 60).ToString("00") + "\"" +((besttime*1000) % 1000).ToString("00").Substring(0,2);
+			// milliseconds padded to three; e.g. 75.25 gives 1"15"25 and 75.05 gives 1"15"05.
+			best_time_txt.text = "" + (int)besttime / 60 + "\"" + ((int)besttime % 60).ToString("00") + "\"" +((besttime*1000) % 1000).ToString("000").Substring(0,2);
 			Track_name_txt.text = place;
 			//content panel
 			Place_txt.text = place;
 			pos_cont_txt.text = "" + pos;
-			best_conntent_txt.text = "" + (int)besttime / 60 + "\"" + ((int)besttime % 60).ToString("00") + "\"" +((besttime*1000) % 1000).ToString("00").Substring(0,2);
+			best_conntent_txt.text = "" + (int)besttime / 60 + "\"" + ((int)besttime % 60).ToString("00") + "\"" +((besttime*1000) % 1000).ToString("000").Substring(0,2);
 			Raceer_name.text = Wallet.Raceer_name;
             StartCoroutine(firstwiniing_panel());
 		}

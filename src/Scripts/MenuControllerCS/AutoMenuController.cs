@@ -146,11 +146,12 @@ namespace Scripts.MenuControllerCS		/// <summary>   Namespace for the menu contr
 			if (RaceStart.gamestart)
 			{
 				// Example: t = 75.4 gives min "1", seconds "15", and 75400 % 1000 = 400, formatted
-				// "400" and cut to "40". Minutes and seconds are not zero-padded.
+				// "400" and cut to "40"; 40 ms is formatted "040" and shows "04". Minutes and seconds
+				// are not zero-padded.
 				t = Time.time - RaceStartTime;
 				min = ((int)t / 60).ToString();
 				seconds = ((int)t % 60).ToString();
-				mileseconds = ((float)(t * 1000.0f) % 1000).ToString("00").Substring(0, 2);
+				mileseconds = ((float)(t * 1000.0f) % 1000).ToString("000").Substring(0, 2);
 
 				minTxt.text = min;
 				secTxt.text = seconds;
@@ -163,9 +164,9 @@ namespace Scripts.MenuControllerCS		/// <summary>   Namespace for the menu contr
 		/// <summary>   Gamestart automatic menu. </summary>
 		public void gamestart_AutoMenu()
 		{
-			// The start time is taken when the countdown finishes, so the countdown is never
-			// counted in the race time.
-			RaceStartTime = Time.time;
+			// The start time is taken when the first countdown finishes, so that countdown is never
+			// counted in the race time, and the countdown after a pause goes on from it.
+			if (!RaceStart.gamestart) RaceStartTime = Time.time;
 
 			RaceStart.gamestart = true;
 			RaceStart.pauseEnabled = false;

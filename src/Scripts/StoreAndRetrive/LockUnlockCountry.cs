@@ -1886,9 +1886,7 @@ namespace Scripts.StoreAndRetrive
                     }
                 case "UK":
                     {
-                        // lu_USA is 0, so this coin test passes for any non-negative wallet total,
-                        // and the UK branch depends only on its positions.
-                        if (Wallet.totlal_coins >= lu_USA)
+                        if (Wallet.totlal_coins >= lu_Colombia)
                         {
                             if (pos_London == 1 || pos_Wiltshire == 1)
                             {

@@ -94,8 +94,8 @@ namespace Scripts.UI_Scripts
         }
 
         /// <summary>
-        /// Opens the settings view and swaps the three main buttons out; the wait at the end delays
-        /// nothing, as no code follows it.
+        /// Opens the settings view on the Connect content, as Start tracks it, and swaps the three
+        /// main buttons out; the wait at the end delays nothing, as no code follows it.
         /// </summary>
         public IEnumerator panelAnim()
         {
@@ -111,6 +111,8 @@ namespace Scripts.UI_Scripts
             achieve.Play("AchieveOut");
             leader.Play("LeaderOut");
             status.text = "Connect Settings";
+            already_str = "Connect";
+            selectedpanel = "Connect";
             yield return new WaitForSeconds(3f);
         }
 
