@@ -263,7 +263,8 @@ namespace Scripts.Commonscripts
                 else
                 {
                     // Example: 83.456 s shows as 01"23"45, as minutes, seconds, then the first two
-                    // digits of the milliseconds padded to three ("456" becomes "45", "050" becomes "05").
+                    // digits of the milliseconds padded to three digits ("456" becomes "45", and
+                    // 50 becomes "050" and "05").
                     besttime_text.text = ((int)best_time / 60).ToString("00") + "\"" + ((int)best_time % 60).ToString("00") + "\"" + ((best_time * 1000f) % 1000).ToString("000").Substring(0, 2);
                     pos_text.text = "" + LockUnlockCountry.get_position(state_name);
                 }
