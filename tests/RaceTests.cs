@@ -194,7 +194,7 @@ public class RaceTests
     [Fact]
     public void WinningUnlocksTheNextCityAndCountryAndReportsAchievements()
     {
-        Race(() => { Wallet.totlal_coins = 900; PlayerPrefs.SetInt("pos_newyork", 1); });
+        Race(() => Wallet.totlal_coins = 900);
         Play("click Accelerate MainAuto AccelerationUP", "wait 2");
         Laps();
         Assert.True(SetAndGetAutoData.getBoolean("California"));

@@ -124,7 +124,7 @@ public class RuleTests
         Assert.Equal("1\"15\"05", Text("best_time_txt"));
         Play("wait 61");
         float t = Wallet.current_Time;
-        Assert.Equal(("1", ((int)t % 60).ToString(), ((t * 1000) % 1000).ToString("00").Substring(0, 2)), (Text("minTxt"), Text("secTxt"), Text("msecTxt")));
+        Assert.Equal(("1", ((int)t % 60).ToString(), ((t * 1000) % 1000).ToString("000").Substring(0, 2)), (Text("minTxt"), Text("secTxt"), Text("msecTxt")));
     }
 
     [Fact]
