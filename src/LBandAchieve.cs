@@ -31,7 +31,7 @@ public class LBandAchieve : MonoBehaviour
         {
             adremoveObj.SetActive(false);
         }
-        var config = new PlayGamesClientConfiguration.Builder().Build(); ;
+        var config = new PlayGamesClientConfiguration.Builder().Build();
         PlayGamesPlatform.InitializeInstance(config);
         PlayGamesPlatform.DebugLogEnabled = true;
         // After Activate, Social calls are routed to Play Games.

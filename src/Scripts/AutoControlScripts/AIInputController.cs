@@ -194,7 +194,7 @@ namespace Scripts.AutoControlScripts
             {
                 // Sideways push grows with Speed, which gives sharper lateral movement at high
                 // speed. Only TurnRight adds the opposite push; left subtracts transform.right.
-                GetComponent<Rigidbody>().velocity -= transform.right * Time.smoothDeltaTime * Speed * 1f;
+                GetComponent<Rigidbody>().velocity -= transform.right * Time.smoothDeltaTime * Speed;
 
                 if (Speed > TurningBrake)
                 {
@@ -205,7 +205,7 @@ namespace Scripts.AutoControlScripts
 
             if (TurnRight)
             {
-                GetComponent<Rigidbody>().velocity += transform.right * Time.smoothDeltaTime * Speed * 1f;
+                GetComponent<Rigidbody>().velocity += transform.right * Time.smoothDeltaTime * Speed;
 
                 if (Speed > TurningBrake)
                 {
@@ -233,7 +233,7 @@ namespace Scripts.AutoControlScripts
             frontMesh.localEulerAngles = new Vector3(frontMesh.localEulerAngles.x, FrontwheelCol.steerAngle - frontMesh.localEulerAngles.z, frontMesh.localEulerAngles.z);
             frontMesh1.localEulerAngles = new Vector3(frontMesh1.localEulerAngles.x, FrontwheelCol.steerAngle - frontMesh1.localEulerAngles.z, frontMesh1.localEulerAngles.z);
 
-            handbar.localEulerAngles = new Vector3(handbar.localEulerAngles.x, (FrontwheelCol.steerAngle) - handbar.localEulerAngles.z * 15 + Time.deltaTime, handbar.localEulerAngles.z);
+            handbar.localEulerAngles = new Vector3(handbar.localEulerAngles.x, FrontwheelCol.steerAngle - handbar.localEulerAngles.z * 15 + Time.deltaTime, handbar.localEulerAngles.z);
            
             if (Turbo)
             {
@@ -343,7 +343,6 @@ namespace Scripts.AutoControlScripts
             }
             else
             {
-                SkidMarkOn();
                 SkidMarkOn();
             }
 

@@ -166,7 +166,7 @@ namespace Scripts.AutoControlScripts
 
             // finishlap is cleared once the car reaches node 2 of the new loop. This happens after
             // the wrap below, so it cannot cancel a lap counted before the line is crossed.
-            if (currentNode == (2) && finishlap)
+            if (currentNode == 2 && finishlap)
             {
                 Debug.Log("howmany");
                 finishlap = false;
@@ -213,7 +213,7 @@ namespace Scripts.AutoControlScripts
                 }
                 else
                 {
-                    transform.Rotate(0, -(550f) * Time.deltaTime, 0);
+                    transform.Rotate(0, -550f * Time.deltaTime, 0);
                 }
 
                 if (ExtraRotateON)
@@ -221,10 +221,10 @@ namespace Scripts.AutoControlScripts
 
                     if (timetostop >= 0.01f)
                     {
-                        GetComponent<Rigidbody>().velocity = Vector3.forward * 0;
+                        GetComponent<Rigidbody>().velocity = Vector3.zero;
                         slerbool_L = false;
                     }
-                    transform.Rotate(0, -(550f) * Time.deltaTime, 0);
+                    transform.Rotate(0, -550f * Time.deltaTime, 0);
                     timetostop += Time.deltaTime;
                 }
             }
@@ -244,7 +244,7 @@ namespace Scripts.AutoControlScripts
                 }
                 else
                 {
-                    transform.Rotate(0, (550f) * Time.deltaTime, 0);
+                    transform.Rotate(0, 550f * Time.deltaTime, 0);
                 }
 
                 if (ExtraRotateON)
@@ -252,10 +252,10 @@ namespace Scripts.AutoControlScripts
                     if (timetostop >= 0.01f)
                     {
                        
-                        GetComponent<Rigidbody>().velocity = Vector3.forward * 0;
+                        GetComponent<Rigidbody>().velocity = Vector3.zero;
                         slerbool_R = false;
                     }
-                    transform.Rotate(0, (550f) * Time.deltaTime, 0);
+                    transform.Rotate(0, 550f * Time.deltaTime, 0);
                     timetostop += Time.deltaTime;
                 }
             }
@@ -297,7 +297,7 @@ namespace Scripts.AutoControlScripts
                         if (turning_start_point[j].name.Equals(collidername))
                         {
                             BackgroundLooper.criticalturn = true;
-                            if ((turning_start_point[j].transform).tag.Equals("TL"))
+                            if (turning_start_point[j].tag.Equals("TL"))
                             {
                                 BackgroundLooper.LeftOrRightTurn = true;
                             }
@@ -377,7 +377,7 @@ namespace Scripts.AutoControlScripts
             {
                 // Hitting an inner wall resets velocity, throws the car sideways at 60 and starts
                 // the left re-align spin in FixedUpdate.
-                GetComponent<Rigidbody>().velocity = Vector3.forward * 0;
+                GetComponent<Rigidbody>().velocity = Vector3.zero;
                 GetComponent<Rigidbody>().velocity += transform.right * 60f;
                 timetostop = 0;
                 ExtraRotateON = false;
@@ -385,7 +385,7 @@ namespace Scripts.AutoControlScripts
             }
             else if (col.collider.tag == "outtercolobj")
             {
-                GetComponent<Rigidbody>().velocity = Vector3.forward * 0;
+                GetComponent<Rigidbody>().velocity = Vector3.zero;
                 GetComponent<Rigidbody>().velocity -= transform.right *60f;
                 timetostop = 0;
                 ExtraRotateON = false;

@@ -26,11 +26,11 @@ namespace Scripts.AutoControlScripts
 
         public void Change_Camera_view()
         {
-            CameraIn.SetActive(CameraIn.activeSelf ? false : true);
-            CameraOut.SetActive(CameraOut.activeSelf ? false : true);
+            CameraIn.SetActive(!CameraIn.activeSelf);
+            CameraOut.SetActive(!CameraOut.activeSelf);
 
             // True when the in-car camera is active.
-            if ((CameraOut.activeSelf ? 0 : 1) != 0)
+            if (!CameraOut.activeSelf)
             {
                 UILocFuel.position = MoveFuleLoc.position;
             }

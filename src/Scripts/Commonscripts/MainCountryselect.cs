@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Scripts.StoreAndRetrive;
 using Scripts.UI_Scripts;
-using  Scripts.Commonscripts;
 
 namespace Scripts.Commonscripts
 {
@@ -180,7 +179,7 @@ namespace Scripts.Commonscripts
             {
                 // The country is matched by transform name, so the argument must equal a camera
                 // location's name exactly. With no match, nothing changes.
-                if ((campos[i].transform).name.Equals(countryname_arg))
+                if (campos[i].name.Equals(countryname_arg))
                 {
                     Country_name_txt.text = "<<   "+countryname_arg+"   >>";
                     countryname = countryname_arg;

@@ -151,7 +151,7 @@ namespace Scripts.MenuControllerCS		/// <summary>   Namespace for the menu contr
 				t = Time.time - RaceStartTime;
 				min = ((int)t / 60).ToString();
 				seconds = ((int)t % 60).ToString();
-				mileseconds = ((float)(t * 1000.0f) % 1000).ToString("000").Substring(0, 2);
+				mileseconds = ((t * 1000.0f) % 1000).ToString("000").Substring(0, 2);
 
 				minTxt.text = min;
 				secTxt.text = seconds;

@@ -27,7 +27,7 @@ namespace Scripts.StoreAndRetrive
         {
 
             // A missing key reads as 0, so any flag never set returns false.
-            return PlayerPrefs.GetInt("Data_" + name) == 1 ? true : false;
+            return PlayerPrefs.GetInt("Data_" + name) == 1;
         }
 
 
