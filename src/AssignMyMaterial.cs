@@ -14,18 +14,18 @@ public class AssignMyMaterial : MonoBehaviour {
     {
         // The parent object's name is the key for both the position and the unlock flag. cup_mat
         // must hold at least five materials.
-        int num = LockUnlockCountry.get_position(transform.parent.name);
-        if (num == 1)
+        int position = LockUnlockCountry.get_position(transform.parent.name);
+        if (position == 1)
         {
             GetComponent<Renderer>().material = cup_mat[0];
 
         }
-        else if (num == 2)
+        else if (position == 2)
         {
             GetComponent<Renderer>().material = cup_mat[1];
 
         }
-        else if (num == 3)
+        else if (position == 3)
         {
             GetComponent<Renderer>().material = cup_mat[2];
 

@@ -36,7 +36,7 @@ namespace Scripts.AutoControlScripts
 
         public void Sensors()
         {
-            RaycastHit Frontsensor;
+            RaycastHit hit;
 
             Vector3 startsensor = transform.position;
 
@@ -50,11 +50,11 @@ namespace Scripts.AutoControlScripts
 
             // The forward ray starts startsensorpoint ahead of the sensor. A miss releases the
             // brake every frame, so this ray controls braking on its own.
-            if (Physics.Raycast(startsensor, transform.forward, out Frontsensor, frontsensorLength))
+            if (Physics.Raycast(startsensor, transform.forward, out hit, frontsensorLength))
             {
-                Debug.DrawLine(startsensor, Frontsensor.point, Color.cyan);
+                Debug.DrawLine(startsensor, hit.point, Color.cyan);
 
-                if (Frontsensor.collider != null)
+                if (hit.collider != null)
                 {
                     Debug.Log("hello" + transform.parent.name);
                     AIIcall.BrakingUP();
@@ -68,11 +68,11 @@ namespace Scripts.AutoControlScripts
             // A hit on the left-angled ray calls TurnLeftUP. Turns are released by the car's
             // AICarEngine while turnsOffOrOn is true: a miss here sets it, and a hit on any turn ray
             // clears it for the frame.
-            if (Physics.Raycast(startsensor, leftsensor, out Frontsensor, frontsensorLength))
+            if (Physics.Raycast(startsensor, leftsensor, out hit, frontsensorLength))
             {
-                Debug.DrawLine(startsensor, Frontsensor.point, Color.cyan);
+                Debug.DrawLine(startsensor, hit.point, Color.cyan);
 
-                if (Frontsensor.collider != null)
+                if (hit.collider != null)
                 {
                     AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
                     AIIcall.TurnLeftUP();
@@ -83,11 +83,11 @@ namespace Scripts.AutoControlScripts
                 AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = true;
             }
 
-            if (Physics.Raycast(startsensor, rightsensor, out Frontsensor, frontsensorLength))
+            if (Physics.Raycast(startsensor, rightsensor, out hit, frontsensorLength))
             {
-                Debug.DrawLine(startsensor, Frontsensor.point, Color.cyan);
+                Debug.DrawLine(startsensor, hit.point, Color.cyan);
 
-                if (Frontsensor.collider != null)
+                if (hit.collider != null)
                 {
                     AIIcall.TurnRightUp();
                     AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
@@ -98,22 +98,22 @@ namespace Scripts.AutoControlScripts
             // and a hit on the left turns right.
             endsensor -= transform.forward * endsensorpoint;
 
-            if (Physics.Raycast(endsensor, transform.right, out Frontsensor, sidewaysensorlength))
+            if (Physics.Raycast(endsensor, transform.right, out hit, sidewaysensorlength))
             {
-                Debug.DrawLine(endsensor, Frontsensor.point, Color.cyan);
+                Debug.DrawLine(endsensor, hit.point, Color.cyan);
 
-                if (Frontsensor.collider != null)
+                if (hit.collider != null)
                 {
                     AIIcall.TurnLeftUP();
                     AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;
                 }
             }
 
-            if (Physics.Raycast(endsensor, -transform.right, out Frontsensor, sidewaysensorlength))
+            if (Physics.Raycast(endsensor, -transform.right, out hit, sidewaysensorlength))
             {
-                Debug.DrawLine(endsensor, Frontsensor.point, Color.cyan);
+                Debug.DrawLine(endsensor, hit.point, Color.cyan);
 
-                if (Frontsensor.collider != null)
+                if (hit.collider != null)
                 {
                     AIIcall.TurnRightUp();
                     AIIcall.GetComponent<AICarEngine>().turnsOffOrOn = false;

@@ -14,11 +14,11 @@ namespace Scripts.UI_Scripts
 
         void Start()
         {
-            RectTransform pr = gameObject.GetComponent<RectTransform>();
-            GridLayoutGroup px = gameObject.GetComponent<GridLayoutGroup>();
+            RectTransform rectTransform = gameObject.GetComponent<RectTransform>();
+            GridLayoutGroup grid = gameObject.GetComponent<GridLayoutGroup>();
             // col and row must be non-zero; the size is set only once, so later rect changes are
             // not followed.
-            px.cellSize = new Vector2((pr.rect.width / col), (pr.rect.height / row));
+            grid.cellSize = new Vector2((rectTransform.rect.width / col), (rectTransform.rect.height / row));
         }
 
         void Update()
