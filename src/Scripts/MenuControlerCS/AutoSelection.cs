@@ -6,7 +6,7 @@ using Scripts.StoreAndRetrive;
 using Scripts.Commonscripts;
 using Scripts.MenuControllerCS;
 
-namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu controler c s. </summary>
+namespace Scripts.MenuControlerCS
 {
 	/// <summary>   An auto selection. </summary>
 	public class AutoSelection : MonoBehaviour
@@ -18,7 +18,7 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 		[Header("UI Auto Details")]
 		[Space]
 		[SerializeField]
-		private Text Auto_Desc_txt;						// The automatic description text
+		private Text Auto_Desc_txt;						// The auto description text
 		[Header("UI Auto Details")]
 		[Space]
 		[SerializeField]
@@ -26,7 +26,7 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 		[Header("UI Auto Details")]
 		[Space]
 		[SerializeField]
-		private Text Acce_txt;							// The acce text
+		private Text Acce_txt;							// The acceleration text
 		[Header("UI Auto Details")]
 		[Space]
 		[SerializeField]
@@ -42,30 +42,30 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 		[Header("Auto Configuration Details")]
 		[Space]
 		[SerializeField]
-		private Image[] Auto_red_percent;               // The automatic red percent
+		private Image[] Auto_red_percent;               // The auto red percent
 		[Header("Auto Configuration Details")]
 		[Space]
 		[SerializeField]
-		private Image[] Auto_blue_percent;				// The automatic blue percent
-		public GameObject Group_Auto_obj;				// The group automatic object
+		private Image[] Auto_blue_percent;				// The auto blue percent
+		public GameObject Group_Auto_obj;				// The group auto object
 		public GameObject selecttion_ground1;			// The selecttion ground 1
 
 
 		public GameObject selecttion_ground2;           // The selecttion ground 2
 
 
-		public AutoDetails[] Auto_details_obj;			// Details of the automatic object
+		public AutoDetails[] Auto_details_obj;			// Details of each auto
 
 
 
 
-		public Renderer Auto_body;                      // The automatic body
+		public Renderer Auto_body;                      // The auto body
 		public Renderer Auto_body1;						// The body 1
-		public Renderer Auto_hand_bar;                  // The automatic hand bar
+		public Renderer Auto_hand_bar;                  // The auto hand bar
 		public Renderer Auto_hand_bar1;                 // The hand bar 1
 
 
-		public Material[] Auto_mat;                     // The automatic material
+		public Material[] Auto_mat;                     // The auto materials
 
 
 
@@ -138,7 +138,7 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 			Get_selected_Auto_Details();
 		}
 
-		/// <summary>   Previouses automatic. </summary>
+		/// <summary>   Previous auto. </summary>
 		public void previousAuto()
 		{
 			for (int i = 0; i < Auto_details_obj.Length; i++)
@@ -149,7 +149,7 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 			Get_selected_Auto_Details();
 		}
 
-		/// <summary>   Gets the selected automatic details. </summary>
+		/// <summary>   Gets the selected auto details. </summary>
 		public void Get_selected_Auto_Details()
 		{
 			for (int i = 0; i < Auto_details_obj.Length; i++)
@@ -223,7 +223,7 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 		}
 
 		/// <summary>   Auto design change. </summary>
-		/// <param name="Auto_id">  Identifier for the automatic. </param>
+		/// <param name="Auto_id">  Identifier for the auto. </param>
 		public void Auto_design_change(int Auto_id)
 		{
 			Debug.Log("Material number:" + Auto_id);
@@ -234,7 +234,7 @@ namespace Scripts.MenuControlerCS		/// <summary>   Namespace for the menu contro
 			Auto_hand_bar1.material = Auto_mat[Auto_id];
 		}
 
-		/// <summary>   Buys this automatic. </summary>
+		/// <summary>   Buys this auto. </summary>
 		public void Buy_this_Auto()
 		{
 			// Every listed name makes the same call with the display name as the product key. A

@@ -386,7 +386,7 @@ namespace Scripts.MenuControlerCS
             // refreshed with the new amount.
             Wallet.totlal_coins+= Wallet.current_match_win_coin; 
 
-            // Stores the times and place again with a score of 0, after the first call on line 335
+            // Stores the times and place again with a score of 0, after the first call above
             // saved the match total.
             LockUnlockCountry.SetScoreAndTimePosition(SetAndGetSelected.selected_state_name, 0, best_t, best_pos);
 

@@ -7,20 +7,20 @@ using Scripts.StoreAndRetrive;
 using UnityEngine.UI;
 using Scripts.LevelScripts;
 
-namespace Scripts.MenuControllerCS		/// <summary>   Namespace for the menu controller c s. </summary>
+namespace Scripts.MenuControllerCS
 {
 	/// <summary>   An auto menu controller. </summary>
 	public class AutoMenuController : MonoBehaviour
 	{
 		[SerializeField]
-		private Text minTxt;									// The minimum text
+		private Text minTxt;									// The minutes text
 		[SerializeField]
 		private Text secTxt;									// The sec text
 		[SerializeField]
 		private Text msecTxt;									// The msec text
 		private float RaceStartTime;							// The race start time
-		private float t;										// The float to process
-		private string min;										// The minimum
+		private float t;										// The race time
+		private string min;										// The minutes
 		private string seconds;									// The seconds
 		private string mileseconds = "00";						// The mileseconds
 		public GameObject MainPausePanel;						// The main pause panel
@@ -161,7 +161,7 @@ namespace Scripts.MenuControllerCS		/// <summary>   Namespace for the menu contr
 		}
 
 
-		/// <summary>   Gamestart automatic menu. </summary>
+		/// <summary>   Starts the race once the countdown ends. </summary>
 		public void gamestart_AutoMenu()
 		{
 			// The start time is taken when the first countdown finishes, so that countdown is never
