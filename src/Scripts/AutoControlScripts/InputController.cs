@@ -360,7 +360,7 @@ namespace Scripts.AutoControlScripts
 		/// </summary>
 		public void TurboUp()
 		{
-			if (Scripts.LevelScripts.RaceStart.gamestart) {
+			if (RaceStart.gamestart) {
 				Debug.Log ("wallet "+Wallet.match_turbo);
 				if (Wallet.match_turbo > 0) {
 					Wallet.match_turbo -= 1;
