@@ -28,13 +28,13 @@ namespace UnityEngine
             go.transform.root.gameObject.kept = true;
         }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
-            GameObject go = Player.Clone((original as GameObject) ?? (original as Component).gameObject, null);
+            GameObject go = Player.Clone(original, null);
             go.transform.position = position;
             go.transform.rotation = rotation;
             Player.AwakeTree(go);
-            return original is GameObject ? go as T : go.GetComponent(original.GetType()) as T;
+            return go;
         }
     }
 
@@ -163,7 +163,7 @@ namespace UnityEngine
         internal int frame;
     }
 
-    public enum Space { World, Self }
+    public enum Space { Self }
 
     public class Transform : Component
     {
@@ -213,12 +213,8 @@ namespace UnityEngine
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
 
-        public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
-        {
-            Quaternion q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) localRotation = localRotation * q;
-            else rotation = q * rotation;
-        }
+        /// <summary>Turns the object about its own axes.</summary>
+        public void Rotate(Vector3 eulers, Space relativeTo = Space.Self) => localRotation = localRotation * Quaternion.Euler(eulers);
 
         public void Rotate(float xAngle, float yAngle, float zAngle) => Rotate(new Vector3(xAngle, yAngle, zAngle));
 
@@ -237,8 +233,8 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public float x, y, width, height;
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+        public float width, height;
+        public Rect(float x, float y, float width, float height) { this.width = width; this.height = height; }
     }
 
     public class RectTransform : Transform
